@@ -1,0 +1,53 @@
+using UnityEngine;
+
+/// <summary>
+/// Portrait that keeps its starting sprite and speaking flag.
+/// </summary>
+public class DitzThatsCool : MonoBehaviour
+{
+    public SpriteRenderer rend;
+    public Sprite confuClosed;
+    public Sprite confuOpen;
+    public Sprite denY;
+    public Sprite ermClosed;
+    public Sprite ermOPen;
+    public Sprite smileClosed;
+    public Sprite smileOpen;
+    public Sprite ughClosed;
+    public Sprite ughOpen;
+    public int numB;
+    public Dialogue dialogue;
+    public bool ditzSpeaking;
+    // Start is called before the first frame update
+    void Start()
+    {
+        numB = 0;
+        rend = GetComponent<SpriteRenderer>();
+        confuClosed = Resources.Load<Sprite>("confuClosed");
+        confuOpen = Resources.Load<Sprite>("confuOpen");
+        denY = Resources.Load<Sprite>("denY");
+        ermClosed = Resources.Load<Sprite>("ermClosed");
+        ermOPen = Resources.Load<Sprite>("ermOPen");
+        smileClosed = Resources.Load<Sprite>("smileClosed");
+        smileOpen = Resources.Load<Sprite>("smileOpen");
+        ughClosed = Resources.Load<Sprite>("ughClosed");
+        ughOpen = Resources.Load<Sprite>("ughOpen");
+        rend.sprite = smileOpen;
+        // Never cleared in this class, so the linked tag stays visible.
+        ditzSpeaking = true;
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if (!dialogue.speaking)
+        {
+            gameObject.SetActive(false);
+        }
+        if (Input.GetMouseButtonDown(0))
+        {
+            // numB is counted but never read in this class.
+            numB++;
+        }
+    }
+}
