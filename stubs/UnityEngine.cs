@@ -42,7 +42,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        public IEnumerable<MonoBehaviour> scripts => components.OfType<MonoBehaviour>();
+        internal IEnumerable<MonoBehaviour> scripts => components.OfType<MonoBehaviour>();
 
         /// <summary>Deactivating also stops the coroutines of the object's scripts.</summary>
         public void SetActive(bool value)
@@ -163,7 +163,7 @@ namespace UnityEngine
     {
         public const int framesPerSecond = 60;
         public static readonly List<GameObject> objects = new List<GameObject>();
-        public static int frameCount;
+        internal static int frameCount;
         public static bool running = true;
         internal static bool mouseDown;
         internal static bool spaceDown;
