@@ -15,7 +15,7 @@ public class Dialogue : MonoBehaviour
     public bool speaking = true;
     public float textSpeed;
 
-    private int index;
+    public int index;
     
     // Start is called before the first frame update
     void Start()

@@ -2,7 +2,7 @@ using UnityEngine;
 
 /// <summary>
 /// Portrait that switches between open-mouth speaking sprites and closed silent sprites on each
-/// click.
+/// new dialogue line.
 /// </summary>
 public class DitzIns : MonoBehaviour
 {
@@ -48,7 +48,7 @@ public class DitzIns : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        if (Input.GetMouseButtonDown(0))
+        if (numB < dialogue.index)
         {
             numB++;
         }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Steps the tutorial character's expression sprite once per left click, keyed on how many clicks
+/// Steps the tutorial character's expression sprite once per new line, keyed on how many lines
 /// have been counted.
 /// </summary>
 public class DitzInsTut : MonoBehaviour
@@ -50,8 +50,8 @@ public class DitzInsTut : MonoBehaviour
             gameObject.SetActive(false);
         }
         // Counted before the checks below, so the new expression appears on the same frame as the
-        // click.
-        if (Input.GetMouseButtonDown(0))
+        // new line.
+        if (numB < dialogue.index)
         {
             numB = numB + 1;
         }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Portrait that counts clicks but never changes its sprite after Start.
+/// Portrait that counts dialogue lines but never changes its sprite after Start.
 /// </summary>
 public class DitzKnowShow : MonoBehaviour
 {
@@ -44,7 +44,7 @@ public class DitzKnowShow : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        if (Input.GetMouseButtonDown(0))
+        if (numB < dialogue.index)
         {
             // numB is counted but never read in this class.
             numB++;

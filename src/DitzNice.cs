@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Portrait whose sprite and speaking flag follow the click count.
+/// Portrait whose sprite and speaking flag follow the line count.
 /// </summary>
 public class DitzNice : MonoBehaviour
 {
@@ -46,7 +46,7 @@ public class DitzNice : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        if (Input.GetMouseButtonDown(0))
+        if (numB < dialogue.index)
         {
             numB++;
         }

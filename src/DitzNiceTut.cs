@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Portrait that switches expression on each click from 1 to 12.
+/// Portrait that switches expression on each new dialogue line from 1 to 12.
 /// </summary>
 public class DitzNiceTut : MonoBehaviour
 {
@@ -44,10 +44,10 @@ public class DitzNiceTut : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        if (Input.GetMouseButtonDown(0))
+        if (numB < dialogue.index)
         {
-            // Clicks that only finish typing a line also count here, so expressions follow clicks
-            // rather than lines.
+            // Clicks that only finish typing a line do not count here, so expressions follow lines
+            // rather than clicks.
             numB++;
 
         }
@@ -86,7 +86,7 @@ public class DitzNiceTut : MonoBehaviour
         {
             rend.sprite = smileOpen;
         }
-        // Count 8 sets the same sprite as count 7, so no visible change happens on that click.
+        // Count 8 sets the same sprite as count 7, so no visible change happens on that line.
         if (numB == 8)
         {
             rend.sprite = smileOpen;

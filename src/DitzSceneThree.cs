@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Portrait whose sprite and speaking flag follow the click count.
+/// Portrait whose sprite and speaking flag follow the line count.
 /// </summary>
 public class DitzSceneThree : MonoBehaviour
 {
@@ -44,7 +44,7 @@ public class DitzSceneThree : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        if (Input.GetMouseButtonDown(0))
+        if (numB < dialogue.index)
         {
             numB++;
         }

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Two-click expression sequence for this character; it also drives the name plate through
+/// Two-line expression sequence for this character; it also drives the name plate through
 /// jonSpeaking.
 /// </summary>
 public class JonClick : MonoBehaviour
@@ -37,8 +37,8 @@ public class JonClick : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        // A click clears speaking first; only count one then sets it back to true.
-        if (Input.GetMouseButtonDown(0))
+        // A new line clears speaking first; only count one then sets it back to true.
+        if (numB < dialogue.index)
         {
             numB = numB + 1;
             jonSpeaking = false;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Steps this character's expression per click and sets jonSpeaking, which the name plate reads
+/// Steps this character's expression per line and sets jonSpeaking, which the name plate reads
 /// each frame.
 /// </summary>
 public class JonIns : MonoBehaviour
@@ -37,9 +37,9 @@ public class JonIns : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        // Every click marks the character as speaking; the count checks below can override that on
-        // the same frame.
-        if (Input.GetMouseButtonDown(0))
+        // Each new line marks the character as speaking; the count checks below can override that
+        // on the same frame.
+        if (numB < dialogue.index)
         {
             numB = numB + 1;
             jonSpeaking = true;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Portrait whose speaking flag is cleared on every click and then restored by the count checks.
+/// Portrait whose speaking flag is cleared on every new line and then restored by the count checks.
 /// </summary>
 public class JonNice : MonoBehaviour
 {
@@ -36,11 +36,11 @@ public class JonNice : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        if (Input.GetMouseButtonDown(0))
+        if (numB < dialogue.index)
         {
             numB++;
             // Counts 2 and 6 or more have no branch below, so the flag stays false on those
-            // clicks.
+            // lines.
             jonSpeaking = false;
         }
 
@@ -55,7 +55,7 @@ public class JonNice : MonoBehaviour
             rend.sprite = jonBlankOpen;
             jonSpeaking = true;
         }
-        // Keeps the count-3 sprite but sets the flag again after this frame's click cleared it.
+        // Keeps the count-3 sprite but sets the flag again after this frame's new line cleared it.
         if (numB == 4)
         {
             

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Five-click expression sequence that also sets ditzSpeaking for a name plate to read.
+/// Five-line expression sequence that also sets ditzSpeaking for a name plate to read.
 /// </summary>
 public class Scene2Click : MonoBehaviour
 {
@@ -45,7 +45,7 @@ public class Scene2Click : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        if (Input.GetMouseButtonDown(0))
+        if (numB < dialogue.index)
         {
             numB = numB + 1;
         }

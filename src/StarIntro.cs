@@ -38,7 +38,7 @@ public class StarIntro : MonoBehaviour
         {
             gameObject.SetActive(false);
         }
-        if (Input.GetMouseButtonDown(0))
+        if (numB < dialogue.index)
         {
             // numB is counted but never read in this class.
             numB++;

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Portrait that changes expression by counting mouse clicks.
+/// Portrait that changes expression by counting dialogue lines.
 /// </summary>
 public class scene1Click : MonoBehaviour
 {
@@ -44,9 +44,9 @@ public class scene1Click : MonoBehaviour
             {
             gameObject.SetActive(false);
         }
-        if (Input.GetMouseButtonDown(0)) {
-            // This click count moves independently of Dialogue's line index; clicks that only
-            // finish typing a line also add to it.
+        if (numB < dialogue.index) {
+            // This count follows Dialogue's line index; clicks that only finish typing a line do
+            // not add to it.
             numB++;
         }
         // Counts 0 and 1 keep the smileOpen sprite set in Start; counts above 4 keep the last

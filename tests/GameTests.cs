@@ -38,21 +38,23 @@ public class GameTests
 
     static string Shown(string name) => State().First(l => l.StartsWith(name + ": ")).Substring(name.Length + 2);
 
+    static string Portraits() => string.Join(" ", State().Skip(1)
+        .Where(l => !l.StartsWith("Dialogue: ") && !l.EndsWith(": locked")).Select(l => l.Split(": ")[1]));
+
     /// <summary>
     /// Clicks through the scene; expected[k] is what its portraits and name tags show, in scene
-    /// order, after k clicks.
+    /// order, on line k. A click that only finishes typing a line changes none of them.
     /// </summary>
     static void Steps(string scene, params string[] expected)
     {
         Reach(scene);
-        for (int clicks = 0; clicks < expected.Length; clicks++)
+        Assert.Equal(expected[0], Portraits());
+        for (int line = 1; line < expected.Length; line++)
         {
-            if (clicks > 0)
-            {
-                Program.Do("click");
-            }
-            var shown = State().Skip(1).Where(l => !l.StartsWith("Dialogue: ") && !l.EndsWith(": locked"));
-            Assert.Equal(expected[clicks], string.Join(" ", shown.Select(l => l.Split(": ")[1])));
+            Program.Do("click");
+            Assert.Equal(expected[line - 1], Portraits());
+            Program.Do("click");
+            Assert.Equal(expected[line], Portraits());
         }
         Assert.Equal(scene, State()[0]);
     }
@@ -121,7 +123,7 @@ public class GameTests
 
     [Fact]
     public void SceneOne() => Steps("SceneOne",
-        "smileOpen shown", "smileOpen shown", "smileClosed shown", "ermOPen shown", "smileOpen shown", "smileOpen shown");
+        "smileOpen shown", "smileOpen shown", "smileClosed shown", "ermOPen shown", "smileOpen shown");
 
     [Fact]
     public void SceneTwo() => Steps("SceneTwo",
@@ -130,7 +132,6 @@ public class GameTests
         "ughOpen shown jonUghClosed hidden",
         "ughClosed hidden jonUghClosed hidden",
         "denY shown jonUghClosed hidden",
-        "ughOpen shown jonUghClosed hidden",
         "ughOpen shown jonUghClosed hidden");
 
     [Fact]
@@ -140,7 +141,6 @@ public class GameTests
         "ermOPen shown jonBlankClosed hidden",
         "ermClosed hidden jonBlankOpen shown",
         "smileClosed hidden jonBlankOpen shown",
-        "smileOpen shown jonUghClosed hidden",
         "smileOpen shown jonUghClosed hidden");
 
     [Fact]
@@ -154,34 +154,32 @@ public class GameTests
         "ughOpen shown jonUghClosed hidden",
         "confuClosed hidden jonUghOpen shown",
         "denY shown jonMal hidden",
-        "confuClosed shown jonMal hidden",
-        "confuClosed shown jonMal shown");
+        "confuClosed shown jonMal hidden");
 
     [Fact]
     public void NiceTut() => Steps("NiceTut",
         "smileOpen shown", "ermOPen shown", "smileOpen shown", "ermOPen shown", "confuOpen shown", "ughOpen shown",
         "denY shown", "smileOpen shown", "smileOpen shown", "ermOPen shown", "confuOpen shown", "smileOpen shown",
-        "denY shown", "denY shown");
+        "denY shown");
 
     [Fact]
     public void InsTut() => Steps("InsTut",
         "denY shown", "ermOPen shown", "confuOpen shown", "ermOPen shown", "ughOpen shown", "denY shown",
         "smileOpen shown", "smileOpen shown", "smileOpen shown", "ermOPen shown", "confuOpen shown", "smileOpen shown",
-        "confuOpen shown", "denY shown", "denY shown");
+        "confuOpen shown", "denY shown");
 
     [Fact]
     public void Scene3() => Steps("Scene3",
         "confuClosed shown starBasicClosed hidden",
         "confuClosed hidden starBasicClosed hidden",
         "ermOPen shown starBasicClosed hidden",
-        "ermClosed hidden starBasicClosed hidden",
         "ermClosed hidden starBasicClosed hidden");
 
     [Fact]
     public void KnowShow() => Steps("KnowShow",
-        "smileOpen shown starBasicClosed hidden", "smileOpen shown starBasicClosed hidden", "smileOpen shown starBasicClosed hidden");
+        "smileOpen shown starBasicClosed hidden", "smileOpen shown starBasicClosed hidden");
 
     [Fact]
     public void ThatsCool() => Steps("ThatsCool",
-        "smileOpen shown starBasicClosed hidden", "smileOpen shown starBasicClosed hidden", "smileOpen shown starBasicClosed hidden");
+        "smileOpen shown starBasicClosed hidden", "smileOpen shown starBasicClosed hidden");
 }
