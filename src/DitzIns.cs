@@ -19,8 +19,8 @@ public class DitzIns : MonoBehaviour
     public int numB;
     public Dialogue dialogue;
     /// <summary>
-    /// Start does not reset this, so before the first click it holds the field initializer or the
-    /// Inspector value.
+    /// Start does not reset this, so before the first new line it holds the field initializer or
+    /// the Inspector value.
     /// </summary>
     public bool ditzSpeaking = true;
     // Start is called before the first frame update

@@ -23,7 +23,7 @@ public class DitzInsTut : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        // Count starts at zero so the first click selects the first expression in the sequence.
+        // Count starts at zero so the first new line selects the first expression in the sequence.
         numB = 0;
         rend = GetComponent<SpriteRenderer>();
         confuClosed = Resources.Load<Sprite>("confuClosed");
@@ -43,7 +43,7 @@ public class DitzInsTut : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Deactivating stops this Update, so no further clicks are counted after the dialogue
+        // Deactivating stops this Update, so no further lines are counted after the dialogue
         // ends.
         if (dialogue.speaking == false)
         {

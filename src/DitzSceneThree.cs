@@ -33,7 +33,7 @@ public class DitzSceneThree : MonoBehaviour
         ughClosed = Resources.Load<Sprite>("ughClosed");
         ughOpen = Resources.Load<Sprite>("ughOpen");
         rend.sprite = confuClosed;
-        // True only until the first click; at count 1 it becomes false.
+        // True only until the first new line; at count 1 it becomes false.
         ditzSpeaking = true;
     }
 

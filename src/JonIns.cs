@@ -26,7 +26,7 @@ public class JonIns : MonoBehaviour
         jonBlankOpen = Resources.Load<Sprite>("jonBlankOpen");
         jonBlankClosed = Resources.Load<Sprite>("jonBlankClosed");
         rend.sprite = jonUghClosed;
-        // Starts silent so the name plate is hidden until the first click.
+        // Starts silent so the name plate is hidden until the first new line.
         jonSpeaking = false;
     }
 

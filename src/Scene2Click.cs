@@ -39,7 +39,7 @@ public class Scene2Click : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Deactivating stops this Update, so no further clicks are counted after the dialogue
+        // Deactivating stops this Update, so no further lines are counted after the dialogue
         // ends.
         if (dialogue.speaking == false)
         {
